@@ -1,0 +1,6 @@
+namespace psadumpschema.Types
+{
+	/// <summary>Element with no value at all.</summary>
+	public class EmptyTypeEntity : DumpObject {
+	}
+}
