@@ -1,4 +1,3 @@
-using psacommon.Logger;
 
 namespace psadumpschema
 {

@@ -13,6 +13,13 @@ namespace psadumpschema {
             Content Content { get; }
     }
     #endregion
+    #region Served interfaces:IDomainOwner
+    /// <summary>
+    /// An object that can own domains: the dump root, the admin, a reseller or a client.
+    /// </summary>
+    public interface IDomainOwner {
+    }
+    #endregion
     #region Served interfaces:IExtensionOwner
     /// <summary>
     /// Adds an id and a list of extensions to an owner of Content.
@@ -28,6 +35,13 @@ namespace psadumpschema {
     #region Served interfaces:INamedDumpObject
     public interface INamedDumpObject {
         string Name { get; }
+    }
+    #endregion
+    #region Served interfaces:IReseller
+    /// <summary>
+    /// Marks a reseller.
+    /// </summary>
+    public interface IReseller {
     }
     #endregion
     #region Served interfaces:IRolesOwner

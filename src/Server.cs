@@ -308,7 +308,7 @@ namespace psadumpschema
 			{
 				// ParseEnum checks the raw value against PoolMode and the stored string is the
 				// enum name, so only shared, mixed or dedicated end up in the dump.
-				this.setStrVal(ParseEnum(typeof(PoolMode), typeof(PoolModeEntity), value).ToString());
+				this.setStrVal(ParseEnum(typeof(PoolMode), typeof(PoolModeEntity), value, false).ToString());
 			}
 		}
 

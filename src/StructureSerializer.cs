@@ -107,7 +107,7 @@ namespace psadumpschema
         {
             var xwSettings = new XmlWriterSettings();
             xwSettings.Indent = true;
-            xwSettings.Encoding = Encoding.UTF8;
+            xwSettings.Encoding = System.Text.Encoding.UTF8;
             // The writer is not disposed here; Flush pushes output to the stream, which the caller
             // still owns.
             XmlWriter xmlWriter = XmlWriter.Create(stream, xwSettings);

@@ -1093,18 +1093,6 @@ namespace psadumpschema.Types {
     #endregion
     #region served types:VirusfilterStateTypeEntity
     /// <summary>
-    /// Description Virusfilter State Type .
-    /// </summary>
-    public enum VirusfilterStateType : int {
-        none = 0,
-        off,
-        soft,
-        scan,
-        normal,
-        ds
-    }
-
-    /// <summary>
     /// Description attribute Virusfilter State Type .
     /// </summary>
     [PSAXmlMap(new string[]{"in_", "in", "out_", "out"})]
@@ -1126,8 +1114,8 @@ namespace psadumpschema.Types {
         #endregion
 
         #region Public Static Methods
-        // With useMap the text is first matched against the type's map spellings, none of which
-        // name a member of this enum.
+        // With useMap the text is first matched against the type's map spellings, so "in" and
+        // "out" give in_ and out_.
         public static VirusfilterStateEntity Parse(string Value, bool useMap)
         {
             return new VirusfilterStateEntity((VirusfilterStateType)ParseEnum(typeof(VirusfilterStateType), typeof(VirusfilterStateEntity), Value, useMap));
@@ -1136,20 +1124,6 @@ namespace psadumpschema.Types {
     }
     #endregion
     #region served types:WebstatValueEntity
-    /// <summary>
-    /// Type of log generation.
-    /// </summary>
-    public enum WebstatValue : int {
-        /// <summary>
-        /// Indicates that log generation is off for this host or subdomain.
-        /// </summary>
-        false_,
-        /// <summary>
-        /// Indicates that log generation is on for this host or subdomain.
-        /// </summary>
-        true_
-    }
-
     /// <summary>
     /// Type of web statistics generation attributes.
     /// </summary>

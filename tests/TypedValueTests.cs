@@ -1,0 +1,50 @@
+using System;
+using psadumpschema;
+using psadumpschema.Types;
+using Xunit;
+
+namespace psadumpschema.Tests
+{
+    public class TypedValueTests
+    {
+        [Fact]
+        public void MappedValueIsWrittenInDumpSpellingAndParsedBack()
+        {
+            Assert.Equal("user-data", new CidTypeEntity(CidType.user_data).ToString());
+            Assert.Equal(CidType.user_data, CidTypeEntity.Parse("user-data", true).Value);
+            Assert.ThrowsAny<ArgumentException>(() => CidTypeEntity.Parse("user-data", false));
+        }
+
+        [Fact]
+        public void ValuesUseDumpSpelling()
+        {
+            Assert.Equal("true", new CBoolean(true).ToString());
+            Assert.Equal("2024-03-07", new CDate(new DateTime(2024, 3, 7)).ToString());
+            Assert.Equal("encrypted", new Password("x", PasswordType.crypt).type.ToString());
+
+            VirusfilterStateEntity virusfilter = VirusfilterStateEntity.Parse("in", true);
+            Assert.Equal(VirusfilterStateType.in_, virusfilter.Value);
+            Assert.Equal("in", virusfilter.ToString());
+
+            Assert.Equal("dedicated", new IisAppPoolGlobalSettings.PoolModeEntity("dedicated").ToString());
+            Assert.ThrowsAny<ArgumentException>(() => new IisAppPoolGlobalSettings.PoolModeEntity("other"));
+        }
+
+        [Theory]
+        [InlineData("no-at-sign")]
+        [InlineData("a b@example.com")]
+        [InlineData("a@b@example.com")]
+        [InlineData("a@example..com")]
+        public void EmailRejectsInvalidAddress(string address)
+        {
+            Exception e = Assert.ThrowsAny<Exception>(() => new CEmail(address));
+            Assert.Equal(string.Format("Email value '{0}' is not valid", address), e.Message);
+        }
+
+        [Fact]
+        public void EmailKeepsValidAddress()
+        {
+            Assert.Equal("admin@example.com", new CEmail("admin@example.com").ToString());
+        }
+    }
+}
