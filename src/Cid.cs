@@ -6,15 +6,25 @@ namespace psadumpschema
 {
 	public class Cid
 	{
+		[PSAXmlElement("content-file")]
 		public List<ContentFile> ContentFile = new List<ContentFile>();
+		[PSAXml]
 		public CidTypeEntity type;
+		[PSAXml]
 		public string path;
+		[PSAXml("unpack-size")]
 		public CLong UnpackSize;
+		[PSAXml]
 		public CBoolean referrer;
+		[PSAXmlElement("include-item")]
 		public List<string> IncludeItem = new List<string>();
+		[PSAXmlElement("exclude-item")]
 		public List<string> ExcludeItem = new List<string>();
+		[PSAXml]
 		public string offset;
+		[PSAXml]
 		public string transport;
+		[PSAXml]
 		public CBoolean indexed;
 
 		/// <summary>

@@ -4,6 +4,7 @@ namespace psadumpschema
 {
 	public class Content
 	{
+		[PSAXmlElement]
 		public List<Cid> cid = new List<Cid>();
 
 		/// <summary>

@@ -7,7 +7,9 @@ namespace psadumpschema
 	/// </summary>
 	public class ContentFile
 	{
+		[PSAXml]
 		public CLong size;
+		[PSAXmlText]
 		public string Value;
 		public ContentFile()
 		{

@@ -7,10 +7,15 @@ namespace psadumpschema
 	/// </summary>
 	public class DbServer
 	{
+		[PSAXml]
 		public DatabaseTypeEntity type;
+		[PSAXml("default")]
 		public CBoolean Default;
+		[PSAXml]
 		public string host;
+		[PSAXml]
 		public string port;
+		[PSAXmlElement("db-admin")]
 		public DbAdmin dbAdmin;
 		public DbServer()
 		{
@@ -19,7 +24,9 @@ namespace psadumpschema
 
 	public class DbAdmin
 	{
+		[PSAXml]
 		public string name;
+		[PSAXmlElement]
 		public Password password;
 		public DbAdmin()
 		{

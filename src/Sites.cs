@@ -89,6 +89,8 @@ namespace psadumpschema
 		public Forwarding fhostingObject;
 		[PSAXmlElement]
 		public Phosting phosting;
+		[PSAXmlContainerElement("composer-instances", "composer-instance")]
+		public List<ComposerInstance> composerInstances;
 		/// <summary>
 		/// WriteAfter places the extensions container after the "icp" element when the site is
 		/// written, keeping the required child order.

@@ -5,6 +5,7 @@ namespace psadumpschema.Types
 	/// </summary>
 	public class EncodingElementEntity : TextTypeEntity
 	{
+		[PSAXml]
 		public EncodingEntity encoding;
 
 		public EncodingElementEntity(string _value) : base(_value)

@@ -41,7 +41,9 @@ namespace psadumpschema.Types
 
 	public class Password : TextTypeEntity
     {
+		[PSAXml]
 		public PasswordTypeEntity type;
+		[PSAXml]
 		public EncodingEntity encoding;
 
 		/// <summary>
