@@ -1,4 +1,3 @@
-
 namespace psadumpschema
 {
     public sealed class ApsService
