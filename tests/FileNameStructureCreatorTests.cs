@@ -24,9 +24,9 @@ namespace psadumpschema.Tests
             Directory.Delete(m_dir, true);
         }
 
-        internal static string Stamp(int minutes)
+        internal static string Stamp(DateTime time, int minutes)
         {
-            return DateTime.Now.AddMinutes(minutes).ToString("yyMMddHHmm");
+            return time.AddMinutes(minutes).ToString("yyMMddHHmm");
         }
 
         internal static void ClearStartDate()
@@ -198,8 +198,9 @@ namespace psadumpschema.Tests
         {
             string lastDumps = Path.Combine(m_dir, "last-dumps");
             // Taken: this minute and the next two, so a clock that moves on meanwhile gives the same result.
-            File.WriteAllLines(lastDumps, new[] { FileNameStructureCreatorTests.Stamp(0), FileNameStructureCreatorTests.Stamp(1), FileNameStructureCreatorTests.Stamp(2) });
-            string expected = FileNameStructureCreatorTests.Stamp(3);
+            DateTime now = DateTime.Now;
+            File.WriteAllLines(lastDumps, new[] { FileNameStructureCreatorTests.Stamp(now, 0), FileNameStructureCreatorTests.Stamp(now, 1), FileNameStructureCreatorTests.Stamp(now, 2) });
+            string expected = FileNameStructureCreatorTests.Stamp(now, 3);
 
             Assert.Equal(expected, newStamp(lastDumps));
             string[] lines = File.ReadAllLines(lastDumps);
@@ -227,10 +228,9 @@ namespace psadumpschema.Tests
         [Fact]
         public void UnreadableLastDumpsFileStillGivesStamp()
         {
-            string before = FileNameStructureCreatorTests.Stamp(0);
+            string before = FileNameStructureCreatorTests.Stamp(DateTime.Now, 0);
             string stamp = newStamp(m_dir);
-            Assert.InRange(string.CompareOrdinal(stamp, before), 0, int.MaxValue);
-            Assert.InRange(string.CompareOrdinal(stamp, FileNameStructureCreatorTests.Stamp(0)), int.MinValue, 0);
+            Assert.InRange(stamp, before, FileNameStructureCreatorTests.Stamp(DateTime.Now, 0));
         }
     }
 }
