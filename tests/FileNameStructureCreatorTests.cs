@@ -29,15 +29,10 @@ namespace psadumpschema.Tests
             return time.AddMinutes(minutes).ToString("yyMMddHHmm");
         }
 
-        internal static void ClearStartDate()
-        {
-            typeof(FileNameStructureCreator).GetField("m_startDate", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
-
-        internal static string CachedStartDate()
-        {
-            return (string)typeof(FileNameStructureCreator).GetField("m_startDate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
+        /// <summary>
+        /// The stamp that the creators of this process share.
+        /// </summary>
+        internal static readonly FieldInfo StartDate = typeof(FileNameStructureCreator).GetField("m_startDate", BindingFlags.NonPublic | BindingFlags.Static);
 
         [Fact]
         public void ObjectsGetFolderPaths()
@@ -121,7 +116,7 @@ namespace psadumpschema.Tests
             creator.RegistryClientObjectPath(client, admin);
 
             string contentFile = creator.GetObjectContentFileName(client, "info", ".xml", true);
-            string stamp = CachedStartDate();
+            string stamp = (string)StartDate.GetValue(null);
             Assert.Matches(@"^\d{10}$", stamp);
             Assert.Equal(Path.Combine(m_dir, @"clients\john", "backup_info_" + stamp + ".xml"), contentFile);
             Assert.Equal("backup_john_info_" + stamp + ".zip", creator.GetExportFileName(client, "info"));
@@ -185,12 +180,12 @@ namespace psadumpschema.Tests
 
         private string newStamp(string lastDumpsFile)
         {
-            FileNameStructureCreatorTests.ClearStartDate();
+            FileNameStructureCreatorTests.StartDate.SetValue(null, null);
             var creator = new FileNameStructureCreator(null, null, null, lastDumpsFile);
             var admin = new Admin("1", "g", "admin");
             creator.RegistryAdminObjectPath(admin, m_dir);
             creator.GetExportFileName(admin, null);
-            return FileNameStructureCreatorTests.CachedStartDate();
+            return (string)FileNameStructureCreatorTests.StartDate.GetValue(null);
         }
 
         [Fact]
