@@ -127,7 +127,7 @@ namespace psadumpschema.Tests
 
         [Theory]
         [InlineData("10.4")]
-        [InlineData(null)]
+        [InlineData("")]
         public void EarlierVersionsWriteNoReferences(string version)
         {
             XmlDocument doc = write(clientWithDomain(version));
