@@ -69,13 +69,9 @@ namespace psadumpschema
 				string comma = string.Empty;
 				foreach(ContentFile cf in ContentFile)
 				{
-					// comma starts empty and is only changed inside this check, so no separator is
-					// ever added and the files run together.
-					if(comma != string.Empty)
-						comma += ",";
-					result += string.Format("'{0}'", cf);
+					result += comma + string.Format("'{0}'", cf.Value);
+					comma = ",";
 				}
-				result += comma;
 			}
 			return result;
 		}

@@ -148,6 +148,7 @@ namespace psadumpschema.Tests
             var inside = new Cid { type = new CidTypeEntity(CidType.user_data), path = Path.Combine(start, "site") };
             inside.ContentFile.Add(new ContentFile { Value = "a.tgz", size = new CLong(100) });
             inside.ContentFile.Add(new ContentFile { Value = "b.tgz", size = new CLong(50) });
+            Assert.Equal(Path.Combine(start, "site") + "[user_data]'a.tgz','b.tgz'", inside.str());
             var outside = new Cid { type = new CidTypeEntity(CidType.sqldump), path = "/elsewhere" };
             outside.ContentFile.Add(new ContentFile { Value = "db.sql", size = new CLong(7) });
             var content = new Content();
