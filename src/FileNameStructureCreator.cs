@@ -464,7 +464,7 @@ namespace psadumpschema
             now = now.AddMinutes(addition);
             // Minute resolution. Two stamps from the same minute differ only through the
             // last-dumps check.
-            return now.ToString("yyMMddHHmm");
+            return now.ToString("yyMMddHHmm", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -130,8 +130,7 @@ namespace psadumpschema
 		}
 
 		/// <summary>
-		/// A new dictionary on every read. If clients or domains exists with a null list, the List
-		/// constructor throws.
+		/// A new dictionary on every read; clients or domains without a list add no key.
 		/// </summary>
 		public Dictionary<string, List<IXmlReference>> XmlReferences
 		{
@@ -139,11 +138,11 @@ namespace psadumpschema
 			{
 				Dictionary<string, List<IXmlReference>> refs = new Dictionary<string, List<IXmlReference>>();
 
-				if (clients != null)
+				if (clients != null && clients.client != null)
 				{
 					refs["client-info"] = new List<IXmlReference>(clients.client);
 				}
-				if (domains != null)
+				if (domains != null && domains.domain != null)
 				{
 					refs["domain-info"] = new List<IXmlReference>(domains.domain);
 				}

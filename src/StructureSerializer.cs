@@ -283,7 +283,9 @@ namespace psadumpschema
             if (cid != null
                 && !string.IsNullOrEmpty(m_startCidPath)
                 && field.fieldInfo.Name == "path"
-                && fieldValue.ToString().StartsWith(m_startCidPath, StringComparison.OrdinalIgnoreCase))
+                && fieldValue.ToString().StartsWith(m_startCidPath, StringComparison.OrdinalIgnoreCase)
+                && (fieldValue.ToString().Length == m_startCidPath.Length || Path.EndsInDirectorySeparator(m_startCidPath)
+                    || Path.EndsInDirectorySeparator(fieldValue.ToString().Substring(0, m_startCidPath.Length + 1))))
             {
                 // Example: start path C:\dump and value C:\dump\x\a.zip give "x\a.zip" once the
                 // leading separator is stripped.
@@ -389,6 +391,9 @@ namespace psadumpschema
                 {
                     foreach (IXmlReference reference in references[refElement])
                     {
+                        if (reference == null)
+                            continue;
+
                         xmlWriter.WriteStartElement(refElement);
                         writeReference(xmlWriter, reference);
                         xmlWriter.WriteEndElement();

@@ -103,19 +103,18 @@ namespace psadumpschema
 
         /// <summary>
         /// A new dictionary is built on each read, and each key gets a copy of its list. A null
-        /// section adds no key. A present section whose inner list is null throws in the List
-        /// constructor.
+        /// section, or one whose inner list is null, adds no key.
         /// </summary>
         public Dictionary<string, List<IXmlReference>> XmlReferences
         {
             get
             {
                 Dictionary<string, List<IXmlReference>> references = new Dictionary<string, List<IXmlReference>>();
-                if (resellers != null)
+                if (resellers != null && resellers.reseller != null)
                     references["reseller-info"] = new List<IXmlReference>(resellers.reseller);
-                if (clients != null)
+                if (clients != null && clients.client != null)
                     references["client-info"] = new List<IXmlReference>(clients.client);
-                if (domains != null)
+                if (domains != null && domains.domain != null)
                     references["domain-info"] = new List<IXmlReference>(domains.domain);
                 return references;
             }

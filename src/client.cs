@@ -172,7 +172,7 @@ namespace psadumpschema
             get
             {
                 Dictionary<string, List<IXmlReference>> references = new Dictionary<string, List<IXmlReference>>();
-                if (domains != null)
+                if (domains != null && domains.domain != null)
                     references["domain-info"] = new List<IXmlReference>(domains.domain);
                 return references;
             }

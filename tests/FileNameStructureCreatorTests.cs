@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -26,7 +27,7 @@ namespace psadumpschema.Tests
 
         internal static string Stamp(DateTime time, int minutes)
         {
-            return time.AddMinutes(minutes).ToString("yyMMddHHmm");
+            return time.AddMinutes(minutes).ToString("yyMMddHHmm", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -197,7 +198,16 @@ namespace psadumpschema.Tests
             File.WriteAllLines(lastDumps, new[] { FileNameStructureCreatorTests.Stamp(now, 0), FileNameStructureCreatorTests.Stamp(now, 1), FileNameStructureCreatorTests.Stamp(now, 2) });
             string expected = FileNameStructureCreatorTests.Stamp(now, 3);
 
-            Assert.Equal(expected, newStamp(lastDumps));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("ar-SA");
+            try
+            {
+                Assert.Equal(expected, newStamp(lastDumps));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             string[] lines = File.ReadAllLines(lastDumps);
             Assert.Equal(4, lines.Length);
             Assert.Equal(expected, lines[3]);

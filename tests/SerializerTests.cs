@@ -98,9 +98,15 @@ namespace psadumpschema.Tests
         [Fact]
         public void BackupWritesReferencesBelowTheRoot()
         {
-            XmlDocument doc = write(clientWithDomain("11.5"));
+            MigrationDump dump = clientWithDomain("11.5");
+            dump.client[0].domains.domain.Insert(0, null);
+            dump.admin.clients.client.Add(new Client("5", "jane", "jane-guid") { domains = new Domains() });
+            dump.admin.resellers = new Resellers { reseller = new List<Reseller> { new Reseller("4", "res", "reseller-guid") { clients = new Clients(), domains = new Domains() } } };
+            XmlDocument doc = write(dump);
 
-            XmlElement reference = single(doc, "/migration-dump/admin/clients/client-info");
+            Assert.Empty(single(doc, "/migration-dump/admin/resellers/reseller-info").ChildNodes);
+            Assert.Empty(single(doc, "/migration-dump/admin/clients/client-info[2]").ChildNodes);
+            XmlElement reference = single(doc, "/migration-dump/admin/clients/client-info[1]");
             Assert.Equal("john", reference.GetAttribute("name"));
             Assert.Equal("client-guid", reference.GetAttribute("guid"));
             Assert.Equal("domain-guid", single(reference, "domain-info").GetAttribute("guid"));
@@ -149,7 +155,7 @@ namespace psadumpschema.Tests
             inside.ContentFile.Add(new ContentFile { Value = "a.tgz", size = new CLong(100) });
             inside.ContentFile.Add(new ContentFile { Value = "b.tgz", size = new CLong(50) });
             Assert.Equal(Path.Combine(start, "site") + "[user_data]'a.tgz','b.tgz'", inside.str());
-            var outside = new Cid { type = new CidTypeEntity(CidType.sqldump), path = "/elsewhere" };
+            var outside = new Cid { type = new CidTypeEntity(CidType.sqldump), path = start + "-old" };
             outside.ContentFile.Add(new ContentFile { Value = "db.sql", size = new CLong(7) });
             var content = new Content();
             content.cid.Add(inside);
@@ -170,7 +176,7 @@ namespace psadumpschema.Tests
             Assert.Equal("user-data", ((XmlElement)cids[0]).GetAttribute("type"));
             Assert.Equal("site", ((XmlElement)cids[0]).GetAttribute("path"));
             Assert.Equal("<content-file size=\"100\">a.tgz</content-file>", cids[0].FirstChild.OuterXml);
-            Assert.Equal("/elsewhere", ((XmlElement)cids[1]).GetAttribute("path"));
+            Assert.Equal(start + "-old", ((XmlElement)cids[1]).GetAttribute("path"));
             XmlElement reference = (XmlElement)cids[2];
             Assert.Equal("true", reference.GetAttribute("referrer"));
             Assert.Equal("logs", reference.GetAttribute("offset"));

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using psadumpschema;
 using psadumpschema.Types;
 using Xunit;
@@ -21,6 +22,19 @@ namespace psadumpschema.Tests
             Assert.Equal("true", new CBoolean(true).ToString());
             Assert.Equal("2024-03-07", new CDate(new DateTime(2024, 3, 7)).ToString());
             Assert.Equal("encrypted", new Password("x", PasswordType.crypt).type.ToString());
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("ar-SA");
+            try
+            {
+                Assert.Equal("2024-03-07", new CDate(new DateTime(2024, 3, 7)).ToString());
+                Assert.Equal(new DateTime(2024, 3, 7), CDate.DateTimeFromString("2024-03-07"));
+                Assert.Equal("1.5", new CDouble(1.5).ToString());
+                Assert.Equal(1.5, new CDouble(1.5).Value);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             VirusfilterStateEntity virusfilter = VirusfilterStateEntity.Parse("in", true);
             Assert.Equal(VirusfilterStateType.in_, virusfilter.Value);

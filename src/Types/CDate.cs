@@ -7,8 +7,8 @@ namespace psadumpschema.Types
 	public class CDate : DumpObject
 	{
 		/// <summary>
-		/// The % signs make each hyphen a literal, so a date is always written like 2024-03-07
-		/// whatever the culture's date separator is.
+		/// The % signs make each hyphen a literal, and the invariant culture keeps the Gregorian
+		/// calendar, so a date is always written like 2024-03-07 whatever the culture is.
 		/// </summary>
 		protected const string DATE_FORMAT = "yyyy%-MM%-dd";
 		/// <param name="value">Element value.</param>
@@ -23,18 +23,18 @@ namespace psadumpschema.Types
 			set { setStrVal(DateTimeToString(value)); }
 		}
 
-        /// <summary>Get local system string of elemet value.</summary>
+        /// <summary>Get invariant string of elemet value.</summary>
         public static string DateTimeToString(DateTime value)
         {
-            return value.ToString(DATE_FORMAT);
+            return value.ToString(DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Get DateTime value of system string representation.</summary>
+        /// <summary>Get DateTime value of invariant string representation.</summary>
         public static DateTime DateTimeFromString(string value)
         {
             // Uses the same exact format as the writer, so any other layout of the stored text
             // throws FormatException.
-            return DateTime.ParseExact(value, DATE_FORMAT, null);
+            return DateTime.ParseExact(value, DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -13,10 +13,9 @@ namespace psadumpschema.Types
 		
 		/// <summary>Element value.</summary>
 		public double Value {
-			// Parsing uses the current culture, so a value written under a culture with a comma
-			// decimal separator only reads back under that same kind of culture.
-			get { return double.Parse(getStrVal()); }
-			set { setStrVal(value.ToString()); }
+			// Written and parsed in the invariant culture, so the decimal separator is always a dot.
+			get { return double.Parse(getStrVal(), System.Globalization.CultureInfo.InvariantCulture); }
+			set { setStrVal(value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 		}
 	}
 }
