@@ -198,16 +198,7 @@ namespace psadumpschema.Tests
             File.WriteAllLines(lastDumps, new[] { FileNameStructureCreatorTests.Stamp(now, 0), FileNameStructureCreatorTests.Stamp(now, 1), FileNameStructureCreatorTests.Stamp(now, 2) });
             string expected = FileNameStructureCreatorTests.Stamp(now, 3);
 
-            CultureInfo culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("ar-SA");
-            try
-            {
-                Assert.Equal(expected, newStamp(lastDumps));
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            TypedValueTests.InCulture("ar-SA", () => Assert.Equal(expected, newStamp(lastDumps)));
             string[] lines = File.ReadAllLines(lastDumps);
             Assert.Equal(4, lines.Length);
             Assert.Equal(expected, lines[3]);

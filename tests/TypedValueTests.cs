@@ -8,6 +8,23 @@ namespace psadumpschema.Tests
 {
     public class TypedValueTests
     {
+        /// <summary>
+        /// Runs the action under the named culture, then restores the current one.
+        /// </summary>
+        internal static void InCulture(string name, Action action)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void MappedValueIsWrittenInDumpSpellingAndParsedBack()
         {
@@ -22,19 +39,13 @@ namespace psadumpschema.Tests
             Assert.Equal("true", new CBoolean(true).ToString());
             Assert.Equal("2024-03-07", new CDate(new DateTime(2024, 3, 7)).ToString());
             Assert.Equal("encrypted", new Password("x", PasswordType.crypt).type.ToString());
-            CultureInfo culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("ar-SA");
-            try
+            InCulture("ar-SA", () =>
             {
                 Assert.Equal("2024-03-07", new CDate(new DateTime(2024, 3, 7)).ToString());
                 Assert.Equal(new DateTime(2024, 3, 7), CDate.DateTimeFromString("2024-03-07"));
                 Assert.Equal("1.5", new CDouble(1.5).ToString());
                 Assert.Equal(1.5, new CDouble(1.5).Value);
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            });
 
             VirusfilterStateEntity virusfilter = VirusfilterStateEntity.Parse("in", true);
             Assert.Equal(VirusfilterStateType.in_, virusfilter.Value);
