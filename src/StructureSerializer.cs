@@ -167,11 +167,11 @@ namespace psadumpschema
 
                 //look for indicated field attribute
                 bool isInserted = false;
-                foreach (FieldInfoEx fieldSize in orderedFields)
+                foreach (FieldInfoEx orderedField in orderedFields)
                 {
-                    if (fieldSize.getPSAXmlElement() != null && fieldSize.fieldInfo.Name == fieldName)
+                    if (orderedField.getPSAXmlElement() != null && orderedField.fieldInfo.Name == fieldName)
                     {
-                        orderedFields.Insert(orderedFields.IndexOf(fieldSize) + 1, fieldData);
+                        orderedFields.Insert(orderedFields.IndexOf(orderedField) + 1, fieldData);
                         isInserted = true;
                         break;
                     }
