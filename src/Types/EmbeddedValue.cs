@@ -30,7 +30,7 @@ namespace psadumpschema.Types
 		/// </summary>
 		public object ValueAsObject {
 			// A value type is boxed here, so every call returns a new object.
-			get { return (object)value; }
+			get { return value; }
 		}
 		
 		#endregion
