@@ -198,19 +198,19 @@ namespace psadumpschema
 			int major = notSet;
 			int minor = notSet;
 
-			if (ver.Major != -1)
+			if (ver.Major != notSet)
 			{
 				major = srcVer.Major;
 			}
-			if (ver.Minor != -1)
+			if (ver.Minor != notSet)
 			{
 				minor = srcVer.Minor;
 			}
-			if (ver.Build != -1)
+			if (ver.Build != notSet)
 			{
 				build = srcVer.Build;
 			}
-			if (ver.Revision != -1)
+			if (ver.Revision != notSet)
 			{
 				revision = srcVer.Revision;
 			}
