@@ -24,7 +24,7 @@ namespace psadumpschema
 			{
 				for (int i = 0; i < this.m_mapping.Length; i += 2) 
 				{
-					if (!(this.m_mapping[i] == Value))
+					if (this.m_mapping[i] != Value)
 						continue;
 						
 					return this.m_mapping[i + 1];
@@ -43,7 +43,7 @@ namespace psadumpschema
 			{
 				for (int i = 1; i < this.m_mapping.Length; i += 2) 
 				{
-					if (!(this.m_mapping[i] == MappedValue))
+					if (this.m_mapping[i] != MappedValue)
 						continue;
 						
 					return this.m_mapping[i - 1];
